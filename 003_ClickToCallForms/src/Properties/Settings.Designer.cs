@@ -12,5 +12,23 @@ namespace ClickToCall.Forms.Properties {
                 return defaultInstance;
             }
         }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://telephony.example/")]
+        public string ApiBaseAddress {
+            get {
+                return ((string)(this["ApiBaseAddress"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://pbx.example/")]
+        public string ApiWinBaseAddress {
+            get {
+                return ((string)(this["ApiWinBaseAddress"]));
+            }
+        }
     }
 }

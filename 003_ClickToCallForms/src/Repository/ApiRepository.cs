@@ -14,7 +14,7 @@ namespace ClickToCall.Forms.Repository
 	/// </summary>
 	public class ApiRepository : IApiRepository
 	{
-		private const string BaseAddress = "https://telephony.example/";
+		private static string BaseAddress => Properties.Settings.Default.ApiBaseAddress;
 		private readonly SipAccountMapper _sipAccountMapper;
 		private readonly CallMapper _callMapper;
 		private readonly LogRepository _logRepository;
@@ -91,9 +91,7 @@ namespace ClickToCall.Forms.Repository
 				{
 					client.BaseAddress = new Uri(BaseAddress);
 
-					// apiID is sent untrimmed here while the signature uses the trimmed value, so
-					// surrounding spaces would make the two differ.
-					var response = client.GetAsync($"api/ouctdpl.php?apiID={sessionConfig.PluginId}&knummer={sessionConfig.CustomerNumber.Trim()}&pwd={hashedPassword.Trim()}&sipacc={sessionConfig.SipAccount.Trim()}&telnr={phoneNumber.Trim()}&f=xml&pass={hash.Trim()}&ts={timeStamp.Trim()}");
+					var response = client.GetAsync($"api/ouctdpl.php?apiID={sessionConfig.PluginId.Trim()}&knummer={sessionConfig.CustomerNumber.Trim()}&pwd={hashedPassword.Trim()}&sipacc={sessionConfig.SipAccount.Trim()}&telnr={phoneNumber.Trim()}&f=xml&pass={hash.Trim()}&ts={timeStamp.Trim()}");
 
 					if (response.Result.IsSuccessStatusCode)
 					{

@@ -10,7 +10,7 @@ namespace ClickToCall.Forms.Repository
 {
     public class ApiWinRepository : IApiRepository
     {
-        private const string BaseAddress = "https://pbx.example/";
+        private static string BaseAddress => Properties.Settings.Default.ApiWinBaseAddress;
         private readonly SipAccountMapper _sipAccountMapper;
         private readonly CallMapper _callMapper;
         private readonly LogRepository _logRepository;
@@ -85,9 +85,7 @@ namespace ClickToCall.Forms.Repository
                 {
                     client.BaseAddress = new Uri(BaseAddress);
 
-                    // apiID is sent untrimmed here while the hash uses the trimmed value, so
-                    // surrounding spaces in the plugin ID make the two differ.
-                    var response = client.GetAsync($"api/cltodlapp.php?apiID={sessionConfig.PluginId}&knummer={sessionConfig.CustomerNumber.Trim()}&pwd={hashedPassword.Trim()}&sipacc={sessionConfig.SipAccount.Trim()}&telnr={phoneNumber.Trim()}&f=xml&pass={hash.Trim()}&ts={timeStamp.Trim()}");
+                    var response = client.GetAsync($"api/cltodlapp.php?apiID={sessionConfig.PluginId.Trim()}&knummer={sessionConfig.CustomerNumber.Trim()}&pwd={hashedPassword.Trim()}&sipacc={sessionConfig.SipAccount.Trim()}&telnr={phoneNumber.Trim()}&f=xml&pass={hash.Trim()}&ts={timeStamp.Trim()}");
 
                     if (!response.Result.IsSuccessStatusCode) return null;
 
