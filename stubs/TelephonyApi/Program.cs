@@ -2,6 +2,7 @@
 // the two endpoints that ApiRepository and ApiWinRepository call, on 127.0.0.1 at the port given on its
 // command line, for the customers in customers.xml; placing a call prints it on the console.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -31,7 +32,7 @@ namespace TelephonyApi
             }
         }
 
-        private static XElement Answer(System.Collections.Generic.List<XElement> customers, HttpListenerRequest request)
+        private static XElement Answer(List<XElement> customers, HttpListenerRequest request)
         {
             var query = request.QueryString;
             if (request.Url.AbsolutePath != "/api/ouctdpl.php" && request.Url.AbsolutePath != "/api/cltodlapp.php")
