@@ -106,6 +106,15 @@ namespace ClickToCall.Tests
         }
 
         [Fact]
+        public void WinFormsModeCallForTheCustomerIsStarted()
+        {
+            var call = new ApiWinRepository().InitiateCall(TestHost.Customer(), "0301234567");
+            TestHost.Pump(() => call.IsCompleted);
+
+            Assert.Equal(1, call.Result?.Status);
+        }
+
+        [Fact]
         public void LogViewerListsTheNewest50EntriesNewestFirst()
         {
             var logRepository = new LogRepository();
