@@ -49,7 +49,7 @@ namespace ClickToCall.Forms
             var settings = _config.LoadSettings();
             if (settings == null || !settings.IsValid)
             {
-                new FrmSettings(_config).ShowDialog(this);
+                using (var settingsForm = new FrmSettings(_config)) settingsForm.ShowDialog(this);
                 return;
             }
 
@@ -66,7 +66,7 @@ namespace ClickToCall.Forms
 
         private void btnSettings_Click(object sender, EventArgs e)
         {
-            new FrmSettings(_config).ShowDialog(this);
+            using (var settingsForm = new FrmSettings(_config)) settingsForm.ShowDialog(this);
         }
     }
 }

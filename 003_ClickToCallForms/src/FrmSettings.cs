@@ -67,9 +67,11 @@ namespace ClickToCall.Forms
         {
             // The dialog gets the unsaved values being typed, so a SIP line can be fetched before
             // OK is pressed.
-            var sipAccountForm = new FrmSipAccounts(CurrentConfig, _isWinForms);
-            // Keeps the typed SIP account when the dialog closes with nothing selected.
-            if (sipAccountForm.ShowDialog(this) == DialogResult.OK) txtSipAccount.Text = sipAccountForm.SelectedSipAccount ?? txtSipAccount.Text;
+            using (var sipAccountForm = new FrmSipAccounts(CurrentConfig, _isWinForms))
+            {
+                // Keeps the typed SIP account when the dialog closes with nothing selected.
+                if (sipAccountForm.ShowDialog(this) == DialogResult.OK) txtSipAccount.Text = sipAccountForm.SelectedSipAccount ?? txtSipAccount.Text;
+            }
         }
 
         private void EnableButton()
@@ -133,7 +135,7 @@ namespace ClickToCall.Forms
 
         private void BtnLog_Click(object sender, EventArgs e)
         {
-            new FrmLogViewer().ShowDialog(this);
+            using (var logViewer = new FrmLogViewer()) logViewer.ShowDialog(this);
         }
     }
 }

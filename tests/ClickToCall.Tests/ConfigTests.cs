@@ -55,7 +55,16 @@ namespace ClickToCall.Tests
 
             Assert.Equal((saved.PluginId, saved.PluginKey, saved.CustomerNumber, saved.CustomerPassword, saved.SipAccount, saved.HotKey),
                 (loaded.PluginId, loaded.PluginKey, loaded.CustomerNumber, loaded.CustomerPassword, loaded.SipAccount, loaded.HotKey));
+            Assert.DoesNotContain(saved.CustomerPassword, File.ReadAllText(SettingsFile));
             Assert.False(File.Exists(Path.Combine(TestHost.DataFolder, "settings-windows.xml")));
+        }
+
+        [Fact]
+        public void PasswordSavedAsPlainTextLoadsAsItIs()
+        {
+            File.WriteAllText(SettingsFile, "<Accounts><Account><CustomerPassword>demo</CustomerPassword></Account></Accounts>");
+
+            Assert.Equal("demo", new Config().LoadSettings().CustomerPassword);
         }
     }
 }

@@ -2,6 +2,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using ClickToCall.Forms;
+using ClickToCall.Forms.Configuration;
 using ClickToCall.Forms.Model;
 using ClickToCall.Forms.Repository;
 using Xunit;
@@ -62,7 +63,7 @@ namespace ClickToCall.Tests
 
             var settings = TestHost.DialogShownBy<FrmSettings>(() => TestHost.Find<Button>(frmCall, "btnCall").PerformClick());
 
-            Assert.NotNull(settings);
+            Assert.True(settings.IsDisposed);
             Assert.Equal("", TestHost.Find<Label>(frmCall, "lblStatus").Text);
         }
 
@@ -103,6 +104,17 @@ namespace ClickToCall.Tests
             Assert.Equal(new[] { "Office (100200-10)", "Reception (100200-11)" }, accounts.Items.Cast<SipAccount>().Select(account => account.DisplayName));
             accounts.SelectedIndex = 1;
             Assert.Equal("100200-11", frmSipAccounts.SelectedSipAccount);
+        }
+
+        [Fact]
+        public void SipAccountPickerOpenedFromTheSettingsIsDisposedWhenClosed()
+        {
+            var frmSettings = new FrmSettings(new Config());
+            frmSettings.Show();
+
+            var picker = TestHost.DialogShownBy<FrmSipAccounts>(() => TestHost.Find<Button>(frmSettings, "btnSelectSipAccount").PerformClick());
+
+            Assert.True(picker.IsDisposed);
         }
 
         [Fact]

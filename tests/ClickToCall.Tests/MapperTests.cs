@@ -1,4 +1,3 @@
-using System;
 using ClickToCall.Forms.Mapper;
 using Xunit;
 
@@ -30,7 +29,9 @@ namespace ClickToCall.Tests
         public void ReplyWithoutHeadOrBody()
         {
             Assert.Null(new CallMapper().GetCallStatus("<rootTag><error>down</error></rootTag>"));
-            Assert.Throws<InvalidOperationException>(() => new CallMapper().GetCallStatus("<rootTag><head><status>1</status></head></rootTag>"));
+            Assert.Null(new CallMapper().GetCallStatus("<rootTag><head><status>1</status></head></rootTag>"));
+            var call = new CallMapper().GetCallStatus("<rootTag><head><status>0</status><error_number>7</error_number><error_message>head</error_message></head></rootTag>");
+            Assert.Equal((0, "7", "head"), (call.Status, call.ErrorNumber, call.ErrorMessage));
         }
 
         [Fact]

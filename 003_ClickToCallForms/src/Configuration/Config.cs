@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 using ClickToCall.Forms.Model;
 using System.Xml.Linq;
 
@@ -56,7 +58,7 @@ namespace ClickToCall.Forms.Configuration
 						PluginId = account.Elements("PluginId").Any() ? account.Element("PluginId")?.Value : "",
 						PluginKey = account.Elements("PluginKey").Any() ? account.Element("PluginKey")?.Value : "",
 						CustomerNumber = account.Elements("CustomerNumber").Any() ? account.Element("CustomerNumber")?.Value : "",
-						CustomerPassword = account.Elements("CustomerPassword").Any() ? account.Element("CustomerPassword")?.Value : "",
+						CustomerPassword = account.Elements("CustomerPassword").Any() ? Unprotect(account.Element("CustomerPassword")?.Value) : "",
 						SipAccount = account.Elements("SipAccount").Any() ? account.Element("SipAccount")?.Value : "",
 						HotKey = account.Elements("HotKey").Any() ? account.Element("HotKey")?.Value : ""
 					}).FirstOrDefault();
@@ -92,13 +94,29 @@ namespace ClickToCall.Forms.Configuration
 			account.Add(new XElement("PluginId", sessionConfig.PluginId));
 			account.Add(new XElement("PluginKey", sessionConfig.PluginKey));
 			account.Add(new XElement("CustomerNumber", sessionConfig.CustomerNumber));
-			// The password is stored as plain text.
-			account.Add(new XElement("CustomerPassword", sessionConfig.CustomerPassword));
+			// The password is stored encrypted for the current Windows user (DPAPI), as Base64.
+			account.Add(new XElement("CustomerPassword", Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(sessionConfig.CustomerPassword), null, DataProtectionScope.CurrentUser))));
 			account.Add(new XElement("SipAccount", sessionConfig.SipAccount));
 			account.Add(new XElement("HotKey", sessionConfig.HotKey));
 			accounts.Add(account);
 			xDocument.Add(accounts);
 			xDocument.Save(isWinForms ? _xmlDocumentPathWinForms : _xmlDocumentPath);
+		}
+
+		/// <summary>
+		/// Decrypts a password written by SaveSettings; a file saved before the password was
+		/// encrypted holds it as plain text, which is returned as it is.
+		/// </summary>
+		private static string Unprotect(string password)
+		{
+			try
+			{
+				return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(password), null, DataProtectionScope.CurrentUser));
+			}
+			catch (Exception e) when (e is FormatException || e is CryptographicException)
+			{
+				return password;
+			}
 		}
 
 		/// <summary>

@@ -11,20 +11,18 @@ namespace ClickToCall.Forms.Mapper
         /// </summary>
         public Call GetCallStatus(string xml)
         {
-            // Both words must be absent to return null, so a reply without a head or body element
-            // still reaches First() and throws.
             if (!xml.Contains("body") && !xml.Contains("head")) return null;
             // The document is parsed twice, once for head and once for body.
-            var xmlHead = XDocument.Parse(xml).Descendants("rootTag").Elements("head").First();
-            var xmlBody = XDocument.Parse(xml).Descendants("rootTag").Elements("body").First();
+            var xmlHead = XDocument.Parse(xml).Descendants("rootTag").Elements("head").FirstOrDefault();
+            var xmlBody = XDocument.Parse(xml).Descendants("rootTag").Elements("body").FirstOrDefault();
 
-            var statusElement = xmlHead.Element("status");
-            var errorNumberElement = xmlHead.Element("error_number");
-            var errorMessageElement = xmlHead.Element("error_message");
+            var statusElement = xmlHead?.Element("status");
+            var errorNumberElement = xmlHead?.Element("error_number");
+            var errorMessageElement = xmlHead?.Element("error_message");
 
-            var statusElement2 = xmlBody.Element("status");
-            var errorNumberElement2 = xmlBody.Element("error_number");
-            var errorMessageElement2 = xmlBody.Element("error_message");
+            var statusElement2 = xmlBody?.Element("status");
+            var errorNumberElement2 = xmlBody?.Element("error_number");
+            var errorMessageElement2 = xmlBody?.Element("error_message");
 
             // Null only when both head and body lack one of status, error_number or error_message.
             return (statusElement == null || errorNumberElement == null || errorMessageElement == null) &&
