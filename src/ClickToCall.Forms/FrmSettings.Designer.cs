@@ -31,10 +31,10 @@ namespace ClickToCall.Forms
             this.btnSelectSipAccount = new System.Windows.Forms.Button();
             this.BtnLog = new System.Windows.Forms.Button();
             this.pnlHotKey = new System.Windows.Forms.Panel();
-            this.label2 = new System.Windows.Forms.Label();
-            this.comboBox2 = new System.Windows.Forms.ComboBox();
-            this.comboBox1 = new System.Windows.Forms.ComboBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblHotKeyPlus = new System.Windows.Forms.Label();
+            this.cmbKey = new System.Windows.Forms.ComboBox();
+            this.cmbModifier = new System.Windows.Forms.ComboBox();
+            this.lblHotKey = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.picTitleBar)).BeginInit();
             this.pnlHotKey.SuspendLayout();
             this.SuspendLayout();
@@ -170,50 +170,50 @@ namespace ClickToCall.Forms
             // 
             // pnlHotKey
             // 
-            this.pnlHotKey.Controls.Add(this.label2);
-            this.pnlHotKey.Controls.Add(this.comboBox2);
-            this.pnlHotKey.Controls.Add(this.comboBox1);
-            this.pnlHotKey.Controls.Add(this.label1);
+            this.pnlHotKey.Controls.Add(this.lblHotKeyPlus);
+            this.pnlHotKey.Controls.Add(this.cmbKey);
+            this.pnlHotKey.Controls.Add(this.cmbModifier);
+            this.pnlHotKey.Controls.Add(this.lblHotKey);
             this.pnlHotKey.Location = new System.Drawing.Point(0, 224);
             this.pnlHotKey.Name = "pnlHotKey";
             this.pnlHotKey.Size = new System.Drawing.Size(391, 33);
             this.pnlHotKey.TabIndex = 16;
             // 
-            // label2
+            // lblHotKeyPlus
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(236, 8);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(13, 14);
-            this.label2.TabIndex = 23;
-            this.label2.Text = "+";
+            this.lblHotKeyPlus.AutoSize = true;
+            this.lblHotKeyPlus.Location = new System.Drawing.Point(236, 8);
+            this.lblHotKeyPlus.Name = "lblHotKeyPlus";
+            this.lblHotKeyPlus.Size = new System.Drawing.Size(13, 14);
+            this.lblHotKeyPlus.TabIndex = 23;
+            this.lblHotKeyPlus.Text = "+";
             // 
-            // comboBox2
+            // cmbKey
             // 
-            this.comboBox2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox2.FormattingEnabled = true;
-            this.comboBox2.Location = new System.Drawing.Point(255, 5);
-            this.comboBox2.Name = "comboBox2";
-            this.comboBox2.Size = new System.Drawing.Size(124, 22);
-            this.comboBox2.TabIndex = 22;
+            this.cmbKey.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbKey.FormattingEnabled = true;
+            this.cmbKey.Location = new System.Drawing.Point(255, 5);
+            this.cmbKey.Name = "cmbKey";
+            this.cmbKey.Size = new System.Drawing.Size(124, 22);
+            this.cmbKey.TabIndex = 22;
             // 
-            // comboBox1
+            // cmbModifier
             // 
-            this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox1.FormattingEnabled = true;
-            this.comboBox1.Location = new System.Drawing.Point(125, 5);
-            this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new System.Drawing.Size(105, 22);
-            this.comboBox1.TabIndex = 21;
+            this.cmbModifier.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbModifier.FormattingEnabled = true;
+            this.cmbModifier.Location = new System.Drawing.Point(125, 5);
+            this.cmbModifier.Name = "cmbModifier";
+            this.cmbModifier.Size = new System.Drawing.Size(105, 22);
+            this.cmbModifier.TabIndex = 21;
             // 
-            // label1
+            // lblHotKey
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(12, 8);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(51, 14);
-            this.label1.TabIndex = 20;
-            this.label1.Text = "Hot-key:";
+            this.lblHotKey.AutoSize = true;
+            this.lblHotKey.Location = new System.Drawing.Point(12, 8);
+            this.lblHotKey.Name = "lblHotKey";
+            this.lblHotKey.Size = new System.Drawing.Size(51, 14);
+            this.lblHotKey.TabIndex = 20;
+            this.lblHotKey.Text = "Hot-key:";
             // 
             // FrmSettings
             // 
@@ -267,9 +267,9 @@ namespace ClickToCall.Forms
         private System.Windows.Forms.Button btnSelectSipAccount;
         private System.Windows.Forms.Button BtnLog;
         private System.Windows.Forms.Panel pnlHotKey;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.ComboBox comboBox2;
-        private System.Windows.Forms.ComboBox comboBox1;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblHotKeyPlus;
+        private System.Windows.Forms.ComboBox cmbKey;
+        private System.Windows.Forms.ComboBox cmbModifier;
+        private System.Windows.Forms.Label lblHotKey;
     }
 }

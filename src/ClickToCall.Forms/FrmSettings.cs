@@ -38,14 +38,14 @@ namespace ClickToCall.Forms
             // The hot-key is stored as "modifier+key" with both parts as integer key codes,
             // matching what CurrentConfig writes. A value without "+" leaves the combo boxes on
             // their first entries.
-            var getHotKey = sc?.HotKey ?? "";
-            if (getHotKey != "" && getHotKey.Contains("+"))
+            var hotKey = sc?.HotKey ?? "";
+            if (hotKey != "" && hotKey.Contains("+"))
             {
-                var getKey = getHotKey.Split('+');
+                var keyCodes = hotKey.Split('+');
                 // int.Parse throws on a non-numeric part, so a hand-edited stored value stops the
                 // form from loading its remaining state.
-                comboBox1.SelectedValue = int.Parse(getKey[0]);
-                comboBox2.SelectedValue = int.Parse(getKey[1]);
+                cmbModifier.SelectedValue = int.Parse(keyCodes[0]);
+                cmbKey.SelectedValue = int.Parse(keyCodes[1]);
             }
 
             EnableButton();
@@ -91,7 +91,7 @@ namespace ClickToCall.Forms
             CustomerNumber = txtCustomerNumber.Text,
             CustomerPassword = txtCustomerPassword.Text,
             SipAccount = txtSipAccount.Text,
-            HotKey = $"{comboBox1.SelectedValue}+{comboBox2.SelectedValue}"
+            HotKey = $"{cmbModifier.SelectedValue}+{cmbKey.SelectedValue}"
         };
 
         private void LoadKeys()
@@ -104,7 +104,7 @@ namespace ClickToCall.Forms
                 new HotKey() {Name = "Shift", Value = (int) Keys.LShiftKey},
             };
 
-            var comboData = new List<HotKey>() {
+            var keyData = new List<HotKey>() {
                 new HotKey() {Name = "F1", Value =  (int) Keys.F1},
                 new HotKey() {Name = "F2", Value =  (int) Keys.F2},
                 new HotKey() {Name = "F3", Value = (int) Keys.F3},
@@ -124,13 +124,13 @@ namespace ClickToCall.Forms
 
             // DisplayMember and ValueMember are set before DataSource so SelectedValue maps to the
             // integer codes.
-            comboBox1.DisplayMember = "Name";
-            comboBox1.ValueMember = "Value";
-            comboBox1.DataSource = modData;
+            cmbModifier.DisplayMember = "Name";
+            cmbModifier.ValueMember = "Value";
+            cmbModifier.DataSource = modData;
 
-            comboBox2.DisplayMember = "Name";
-            comboBox2.ValueMember = "Value";
-            comboBox2.DataSource = comboData;
+            cmbKey.DisplayMember = "Name";
+            cmbKey.ValueMember = "Value";
+            cmbKey.DataSource = keyData;
         }
 
         private void BtnLog_Click(object sender, EventArgs e)

@@ -250,7 +250,7 @@ namespace RenvaLia.Belbevo.ClickToCall.AddIn
         private ImageList imgListIcons;
         private ADXRibbonTab belbevoRibbonTabContacts;
         private ADXRibbonGroup grpRaltaRioContacts;
-        private ADXRibbonButton adxRibbonButton1;
+        private ADXRibbonButton btnCallContacts;
 
         //NOTE: The following procedure is required by ClickToCall.AddIn.
         //It can be modified using designer.
@@ -265,7 +265,7 @@ namespace RenvaLia.Belbevo.ClickToCall.AddIn
             this.imgListIcons = new ImageList(this.components);
             this.belbevoRibbonTabContacts = new ADXRibbonTab(this.components);
             this.grpRaltaRioContacts = new ADXRibbonGroup(this.components);
-            this.adxRibbonButton1 = new AddinExpress.MSO.ADXRibbonButton(this.components);
+            this.btnCallContacts = new AddinExpress.MSO.ADXRibbonButton(this.components);
             //
             //belbevoRibbonTab
             //
@@ -311,21 +311,21 @@ namespace RenvaLia.Belbevo.ClickToCall.AddIn
             //grpRaltaRioContacts
             //
             this.grpRaltaRioContacts.Caption = "RaltaRio";
-            this.grpRaltaRioContacts.Controls.Add(this.adxRibbonButton1);
+            this.grpRaltaRioContacts.Controls.Add(this.btnCallContacts);
             this.grpRaltaRioContacts.Id = "adxRibbonGroup_5D3AD768C84F42358B6E08EFC51E64BA";
             this.grpRaltaRioContacts.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.grpRaltaRioContacts.Ribbons = AddinExpress.MSO.ADXRibbons.msrOutlookExplorer;
             //
-            //adxRibbonButton1
+            //btnCallContacts
             //
-            this.adxRibbonButton1.Caption = "Call Contact";
-            this.adxRibbonButton1.Id = "adxRibbonButton_D839A05D6DAA4830A123CB860FD6AA86";
-            this.adxRibbonButton1.Image = 0;
-            this.adxRibbonButton1.ImageList = this.imgListIcons;
-            this.adxRibbonButton1.ImageTransparentColor = System.Drawing.Color.Transparent;
-            this.adxRibbonButton1.Ribbons = AddinExpress.MSO.ADXRibbons.msrOutlookExplorer;
-            this.adxRibbonButton1.Size = AddinExpress.MSO.ADXRibbonXControlSize.Large;
-            this.adxRibbonButton1.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.btnCall_OnClick);
+            this.btnCallContacts.Caption = "Call Contact";
+            this.btnCallContacts.Id = "adxRibbonButton_D839A05D6DAA4830A123CB860FD6AA86";
+            this.btnCallContacts.Image = 0;
+            this.btnCallContacts.ImageList = this.imgListIcons;
+            this.btnCallContacts.ImageTransparentColor = System.Drawing.Color.Transparent;
+            this.btnCallContacts.Ribbons = AddinExpress.MSO.ADXRibbons.msrOutlookExplorer;
+            this.btnCallContacts.Size = AddinExpress.MSO.ADXRibbonXControlSize.Large;
+            this.btnCallContacts.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.btnCall_OnClick);
             //
             //ClickToCall
             //

@@ -16,23 +16,23 @@ namespace ClickToCall.Forms.Mapper
             var xmlHead = XDocument.Parse(xml).Descendants("rootTag").Elements("head").FirstOrDefault();
             var xmlBody = XDocument.Parse(xml).Descendants("rootTag").Elements("body").FirstOrDefault();
 
-            var statusElement = xmlHead?.Element("status");
-            var errorNumberElement = xmlHead?.Element("error_number");
-            var errorMessageElement = xmlHead?.Element("error_message");
+            var headStatusElement = xmlHead?.Element("status");
+            var headErrorNumberElement = xmlHead?.Element("error_number");
+            var headErrorMessageElement = xmlHead?.Element("error_message");
 
-            var statusElement2 = xmlBody?.Element("status");
-            var errorNumberElement2 = xmlBody?.Element("error_number");
-            var errorMessageElement2 = xmlBody?.Element("error_message");
+            var bodyStatusElement = xmlBody?.Element("status");
+            var bodyErrorNumberElement = xmlBody?.Element("error_number");
+            var bodyErrorMessageElement = xmlBody?.Element("error_message");
 
             // Null only when both head and body lack one of status, error_number or error_message.
-            return (statusElement == null || errorNumberElement == null || errorMessageElement == null) &&
-                   (statusElement2 == null || errorNumberElement2 == null || errorMessageElement2 == null)
+            return (headStatusElement == null || headErrorNumberElement == null || headErrorMessageElement == null) &&
+                   (bodyStatusElement == null || bodyErrorNumberElement == null || bodyErrorMessageElement == null)
                 ? null
                 : new Call
                 {
-                    Status = int.Parse(statusElement?.Value == "0" ? statusElement.Value : statusElement2?.Value ?? "0"),
-                    ErrorMessage = statusElement?.Value == "0" ? errorMessageElement?.Value ?? "" : errorMessageElement2?.Value ?? "",
-                    ErrorNumber = statusElement?.Value == "0" ? errorNumberElement?.Value ?? "" : errorNumberElement2?.Value ?? "",
+                    Status = int.Parse(headStatusElement?.Value == "0" ? headStatusElement.Value : bodyStatusElement?.Value ?? "0"),
+                    ErrorMessage = headStatusElement?.Value == "0" ? headErrorMessageElement?.Value ?? "" : bodyErrorMessageElement?.Value ?? "",
+                    ErrorNumber = headStatusElement?.Value == "0" ? headErrorNumberElement?.Value ?? "" : bodyErrorNumberElement?.Value ?? "",
                 };
         }
     }
