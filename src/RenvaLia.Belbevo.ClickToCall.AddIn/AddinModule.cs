@@ -51,7 +51,7 @@ namespace RenvaLia.Belbevo.ClickToCall.AddIn
                 // dropped without a message.
                 try
                 {
-                    Outlook.Selection selection = ((Outlook._Explorer) OutlookApp.ActiveExplorer()).Selection;
+                    Outlook.Selection selection = OutlookApp.ActiveExplorer().Selection;
                 }
                 catch (Exception)
                 {
@@ -60,18 +60,18 @@ namespace RenvaLia.Belbevo.ClickToCall.AddIn
 
                 // The folder's default item type decides how the selection is read. Folders of any
                 // other type leave contact null, which leads to the warning.
-                switch (((Outlook._Explorer) OutlookApp.ActiveExplorer()).CurrentFolder.DefaultItemType)
+                switch (OutlookApp.ActiveExplorer().CurrentFolder.DefaultItemType)
                 {
                     case Outlook.OlItemType.olContactItem:
                         // Only the first selected item that is a ContactItem is used. Other
                         // selected item types, such as distribution lists, are skipped by OfType.
-                        contact = ((Outlook._Explorer) OutlookApp.ActiveExplorer()).Selection
+                        contact = OutlookApp.ActiveExplorer().Selection
                             .OfType<Outlook.ContactItem>()
                             .Select(GetContact)
                             .FirstOrDefault();
                         break;
                     case Outlook.OlItemType.olMailItem:
-                        contact = GetContact(((Outlook._Explorer) OutlookApp.ActiveExplorer()).Selection
+                        contact = GetContact(OutlookApp.ActiveExplorer().Selection
                             .OfType<Outlook.MailItem>()
                             .FirstOrDefault());
                         break;
@@ -100,13 +100,13 @@ namespace RenvaLia.Belbevo.ClickToCall.AddIn
             try
             {
                 Outlook.Inspector inspector = mailItem.GetInspector;
-                var document = (Word.Document) ((Outlook._Inspector) inspector).WordEditor;
+                var document = (Word.Document) inspector.WordEditor;
 
                 // Only the digits of the selection are kept, so "+49 (30) 123-45" becomes
                 // "493012345". A selection with no digits gives an empty string, which is treated
                 // as no selection.
                 string phoneNumber = string.Join("",
-                    ((Word._Application) document.Application).Selection.Text.Where(char.IsDigit));
+                    document.Application.Selection.Text.Where(char.IsDigit));
                 if (string.IsNullOrWhiteSpace(phoneNumber))
                     return null;
 

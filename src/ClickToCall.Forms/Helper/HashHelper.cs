@@ -12,8 +12,6 @@ namespace ClickToCall.Forms.Helper
 		/// </summary>
 		public static string GetHash(string password)
 		{
-			string hashedPassword;
-
 			using (var md5 = MD5.Create())
 			{
 				var md5Bytes = md5.ComputeHash(Encoding.UTF8.GetBytes(password));
@@ -22,11 +20,9 @@ namespace ClickToCall.Forms.Helper
 				using (var sha256 = SHA256.Create())
 				{
 					var bytes = sha256.ComputeHash(Encoding.UTF8.GetBytes(md5Hash));
-					hashedPassword = string.Concat(bytes.Select(x => x.ToString("X2"))).ToLower();
+					return string.Concat(bytes.Select(x => x.ToString("X2"))).ToLower();
 				}
 			}
-
-			return hashedPassword;
 		}
 
 		public static string GetHash(string apiId, string customerNumber, string password, string sipAccount, string phoneNumber, string timeStamp, string privateKey)

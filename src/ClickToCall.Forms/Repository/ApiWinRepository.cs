@@ -67,8 +67,7 @@ namespace ClickToCall.Forms.Repository
         {
             // Runs on a thread-pool thread so the blocking Result calls inside StartCall do not
             // run on the caller's thread.
-            var result = await Task.Run(() => StartCall(sessionConfig, phoneNumber));
-            return result;
+            return await Task.Run(() => StartCall(sessionConfig, phoneNumber));
         }
 
         private async Task<Call> StartCall(SessionConfig sessionConfig, string phoneNumber)
